@@ -9,6 +9,25 @@ namespace PrjVxmDriverCPlusNet
 		{
 			InitializeComponent();
 		}
+
+		private void Form1_Load(object sender, System.EventArgs e)
+		{
+			Module.HwndDriver = Module.LoadLibraryA("VxmDriver.dll");
+			Module.PortOpen(1, 9600);
+			Module.DriverTerminalShowState(1, 0);
+		}
+
+		private void CmdMoveMotor_Click(object sender, System.EventArgs e)
+		{
+			// On-line, clear the program, index motor 1 by 400 steps, run; returns without waiting.
+			Module.PortSendCommands("F,C,I1M400,R");
+		}
+
+		private void CmdMoveMotorWait_Click(object sender, System.EventArgs e)
+		{
+			Module.PortSendCommands("F,C,I1M400,R");
+			Module.PortWaitForChar("^", 0);
+		}
         
         private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
