@@ -40,7 +40,7 @@ internal partial class Module
     /// <summary>
     /// Handle of VxmDriver.dll, loaded by Form1_Load and freed by ReleaseDriver.
     /// </summary>
-    public static IntPtr HwndDriver;
+    public static IntPtr DriverModule;
 
     [STAThread]
     public static void Main()
@@ -63,7 +63,7 @@ internal partial class Module
     /// </summary>
     public static int ReleaseDriver()
     {
-        FreeLibrary(HwndDriver);
+        FreeLibrary(DriverModule);
         return 1;
     }
 }

@@ -38,7 +38,7 @@ public class FormTests
     {
         var form = new Form1();
         Assert.Contains("terminal shown, port 1 open at 9600 baud", Terminal(form.Show));
-        Assert.NotEqual(IntPtr.Zero, Module.HwndDriver);
+        Assert.NotEqual(IntPtr.Zero, Module.DriverModule);
         Assert.Equal("terminal hidden\n", Terminal(form.Close));
     }
 

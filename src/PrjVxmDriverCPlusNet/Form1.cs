@@ -12,7 +12,7 @@ namespace PrjVxmDriverCPlusNet
 
 		private void Form1_Load(object sender, System.EventArgs e)
 		{
-			Module.HwndDriver = Module.LoadLibraryA("VxmDriver.dll");
+			Module.DriverModule = Module.LoadLibraryA("VxmDriver.dll");
 			Module.PortOpen(1, 9600);
 			Module.DriverTerminalShowState(1, 0);
 		}
